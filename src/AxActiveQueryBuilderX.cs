@@ -25,8 +25,7 @@ namespace AxInterop.ActiveQueryBuilderXControls
         /// </summary>
         protected override void CreateSink()
         {
-            AxActiveQueryBuilderXEventMulticaster eventMulticaster = new AxActiveQueryBuilderXEventMulticaster(this);
-            cookie = new ConnectionPointCookie(GetOcx(), eventMulticaster, typeof(IActiveQueryBuilderXEvents));
+            cookie = new ConnectionPointCookie(GetOcx(), new AxActiveQueryBuilderXEventMulticaster(this), typeof(IActiveQueryBuilderXEvents));
         }
 
         protected override void DetachSink()

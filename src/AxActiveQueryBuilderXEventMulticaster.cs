@@ -29,38 +29,32 @@ namespace AxInterop.ActiveQueryBuilderXControls
         {
             // Events with no data still get a new EventArgs so handlers always receive a non-null
             // argument.
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnActivate(parent, e);
+            parent.RaiseOnOnActivate(parent, new EventArgs());
         }
 
         virtual public void OnClick()
         {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnClick(parent, e);
+            parent.RaiseOnOnClick(parent, new EventArgs());
         }
 
         virtual public void OnCreate()
         {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnCreate(parent, e);
+            parent.RaiseOnOnCreate(parent, new EventArgs());
         }
 
         virtual public void OnDblClick()
         {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnDblClick(parent, e);
+            parent.RaiseOnOnDblClick(parent, new EventArgs());
         }
 
         virtual public void OnDestroy()
         {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnDestroy(parent, e);
+            parent.RaiseOnOnDestroy(parent, new EventArgs());
         }
 
         virtual public void OnDeactivate()
         {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnDeactivate(parent, e);
+            parent.RaiseOnOnDeactivate(parent, new EventArgs());
         }
 
         /// <summary>
@@ -76,8 +70,7 @@ namespace AxInterop.ActiveQueryBuilderXControls
 
         virtual public void OnPaint()
         {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnPaint(parent, e);
+            parent.RaiseOnOnPaint(parent, new EventArgs());
         }
 
         /// <summary>
@@ -107,8 +100,7 @@ namespace AxInterop.ActiveQueryBuilderXControls
 
         virtual public void OnSQLChanged()
         {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnSQLChanged(parent, e);
+            parent.RaiseOnOnSQLChanged(parent, new EventArgs());
         }
 
         /// <summary>
@@ -210,14 +202,12 @@ namespace AxInterop.ActiveQueryBuilderXControls
 
         virtual public void OnSleep()
         {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnSleep(parent, e);
+            parent.RaiseOnOnSleep(parent, new EventArgs());
         }
 
         virtual public void OnWake()
         {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnWake(parent, e);
+            parent.RaiseOnOnWake(parent, new EventArgs());
         }
 
         /// <summary>
